@@ -1,0 +1,15 @@
+namespace Wormhole.Engine.CardLibrary.CardProperties
+{
+    /// <summary>
+    /// Glyph shown on a mission card and tracked as earned.
+    /// </summary>
+    public enum Glyph
+    {
+        Gemini,
+        Libra,
+        Orion,
+        Pisces,
+        Scorpius,
+        Triangulum
+    }
+}

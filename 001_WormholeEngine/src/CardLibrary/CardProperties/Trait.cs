@@ -1,0 +1,22 @@
+namespace Wormhole.Engine.CardLibrary.CardProperties
+{
+    /// <summary>
+    /// Card traits; a card may hold several in its Traits list.
+    /// </summary>
+    public enum Trait
+    {
+        Adversary,
+        Character,
+        Event,
+        Gear,
+        Goauld,
+        Jaffa,
+        Mission,
+        NID,
+        Obstacle,
+        Political,
+        SGC,
+        Support,
+        Team
+    }
+}
