@@ -180,7 +180,7 @@ namespace Wormhole.Engine.Turn
         }
 
         /// <summary>
-        /// Does not advance; CompleteDebriefPhase moves on.
+        /// Failed missions return to the mission pile, then CompleteDebriefPhase moves on.
         /// </summary>
         protected void ProcessDebriefPhase()
         {
@@ -188,6 +188,7 @@ namespace Wormhole.Engine.Turn
             AllowCardActions(this.Game.Player2, false);
             if (this.Game.Mission.FailedMissions.Count > 0)
                 this.Game.Mission.ReplaceFailedMissions();
+            CompleteDebriefPhase();
         }
 
         internal void CompleteDebriefPhase()

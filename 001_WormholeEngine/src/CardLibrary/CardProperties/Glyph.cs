@@ -10,6 +10,17 @@ namespace Wormhole.Engine.CardLibrary.CardProperties
         Orion,
         Pisces,
         Scorpius,
-        Triangulum
+        Triangulum,
+        PCX987,
+        Chulak,
+        Dakara,
+        Alpha,
+        Beta,
+        Bravira,
+        Delta,
+        Epsilon,
+        P,
+        U,
+        Z
     }
 }

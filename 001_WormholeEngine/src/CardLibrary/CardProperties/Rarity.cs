@@ -11,6 +11,8 @@ namespace Wormhole.Engine.CardLibrary.CardProperties
         UltraRare,
         StarterDeck,
         Promotional,
-        TournamentPromo
+        TournamentPromo,
+        RareUnknown,
+        Requisition
     }
 }

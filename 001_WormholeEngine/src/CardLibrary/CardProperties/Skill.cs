@@ -8,6 +8,9 @@ namespace Wormhole.Engine.CardLibrary.CardProperties
         Culture,
         Science,
         Combat,
-        Ingenuity
+        Ingenuity,
+        Diplomacy,
+        Engineering,
+        Politics
     }
 }

@@ -17,6 +17,22 @@ namespace Wormhole.Engine.CardLibrary.CardProperties
         Political,
         SGC,
         Support,
-        Team
+        Team,
+        Human,
+        Scientist,
+        Military,
+        Tauri,
+        F_Male,
+        Male,
+        Rebel,
+        Planet,
+        Vala,
+        Tagrean,
+        Device,
+        SG1,
+        System_Lord,
+        Gateway,
+        Stargate,
+        Suppression
     }
 }

@@ -2,9 +2,6 @@ using System;
 using Wormhole.Engine.CardLibrary.CardProperties;
 
 using Wormhole.Engine.Player;
-using Wormhole.Engine.Zones.Timing;
-using Wormhole.Engine.Zones.Events.Action;
-using Wormhole.Engine.Zones.Events;
 
 namespace Wormhole.Engine.CardLibrary.SG1.Cards.Hero.Character
 {

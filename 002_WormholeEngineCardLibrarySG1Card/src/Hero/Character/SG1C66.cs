@@ -3,7 +3,6 @@ using Wormhole.Engine.CardLibrary.CardProperties;
 
 using Wormhole.Engine.Player;
 using Wormhole.Engine.CardLibrary.CardTypes;
-using Wormhole.Engine.Behavior.BehaviorProperties;
 
 namespace Wormhole.Engine.CardLibrary.SG1.Cards.Hero.Character
 {

@@ -4,7 +4,7 @@ using Wormhole.Engine.CardLibrary.CardTypes;
 using Wormhole.Engine.Decks;
 using Wormhole.Engine.CardLibrary.BaseCardTypes;
 
-namespace Wormhole.Engine
+namespace Wormhole.Engine.Mission
 {
     /// <summary>
     /// Mission currently in play.
@@ -16,12 +16,18 @@ namespace Wormhole.Engine
         private Int32 _total;
         private CardLibrary.CardTypes.Mission _currentMission;
         private AssignedCards _allyCards;
+        private MissionStatus _status;
+        private Deck _failedMissions;
 
         // Events
         public delegate void MissionPlayedDelegate();
         public event MissionPlayedDelegate MissionPlayed;
         public delegate void TotalChangedDelegate(Int32 total);
         public event TotalChangedDelegate TotalChanged;
+        public delegate void StatusChangedDelegate(MissionStatus status);
+        public event StatusChangedDelegate StatusChanged;
+        public delegate void MissionFailedDelegate(CardLibrary.CardTypes.Mission mission);
+        public event MissionFailedDelegate MissionFailed;
 
         // Properties
         public Game Game
@@ -64,6 +70,24 @@ namespace Wormhole.Engine
             get { return _allyCards; }
             set { _allyCards = value; }
         }
+        public MissionStatus Status
+        {
+            get { return _status; }
+            set
+            {
+                if (_status != value)
+                {
+                    _status = value;
+                    if (StatusChanged != null)
+                        StatusChanged(value);
+                }
+            }
+        }
+        public Deck FailedMissions
+        {
+            get { return _failedMissions; }
+            set { _failedMissions = value; }
+        }
 
         #region API
         public Mission(Game game)
@@ -72,6 +96,7 @@ namespace Wormhole.Engine
             // _total already starts at 0, so this raises no TotalChanged.
             Total = 0;
             AssignedHeroCards = new AssignedCards();
+            FailedMissions = new Deck();
         }
         /// <summary>
         /// Not called by the constructor; it needs Game.Player1 in place. Each call adds another
@@ -87,6 +112,46 @@ namespace Wormhole.Engine
             Game.Player1.UnassignedSupport.CardUnassigned += new Wormhole.Engine.CardLibrary.BaseCardTypes.SkillsCard.CardAssignedDelegate(Mission_CardUnassigned);
             AssignedHeroCards.CardAdded += new Deck.CardAddedDelegate(AssignedHeroCards_CardAdded);
             AssignedHeroCards.CardRemoved += new Deck.CardRemovedDelegate(AssignedHeroCards_CardRemoved); 
+        }
+        /// <summary>
+        /// Succeeds when the total reaches the difficulty: the assigned characters earn the
+        /// mission's glyph and Player1 scores it. A failed mission goes to FailedMissions. The
+        /// assigned cards are then unassigned and the turn moves on.
+        /// </summary>
+        public void Resolve()
+        {
+            bool success = Total >= CurrentMission.Difficulty;
+            if (success)
+            {
+                Status = MissionStatus.Success;
+                foreach (Card card in AssignedHeroCards)
+                {
+                    if (card is Character)
+                        ((Character)card).EarnedGlyphs.Add(new Glyphs.EarnedGlyph(CurrentMission.Glyph));
+                }
+                Game.Player1.Score.ExperienceScore += CurrentMission.Experience;
+                Game.Player1.Score.GlyphScore += 1;
+            }
+            else
+            {
+                Status = MissionStatus.Failure;
+                FailedMissions.Add(CurrentMission);
+                OnMissionFailed(CurrentMission);
+            }
+            foreach (Card card in AssignedHeroCards.ToArray())
+                ((SkillsCard)card).Unassign();
+            Game.GameTurn.CompleteMissionPhase(success);
+        }
+        /// <summary>
+        /// Failed missions go back to the bottom of Player1's mission pile.
+        /// </summary>
+        public void ReplaceFailedMissions()
+        {
+            foreach (Card card in FailedMissions.ToArray())
+            {
+                FailedMissions.Remove(card);
+                Game.Player1.Missions.Add(card);
+            }
         }
         #endregion
         #region Event Handlers
@@ -116,6 +181,7 @@ namespace Wormhole.Engine
         {
             // Set before raising the event so that handlers see the new mission.
             CurrentMission = mission;
+            Status = MissionStatus.Active;
 
             OnMissionPlayed();
         }
@@ -126,6 +192,11 @@ namespace Wormhole.Engine
             // With no subscribers, nothing is raised.
             if (MissionPlayed != null)
                 MissionPlayed();
+        }
+        protected void OnMissionFailed(CardLibrary.CardTypes.Mission mission)
+        {
+            if (MissionFailed != null)
+                MissionFailed(mission);
         }
         protected void OnTotalChanged(Int32 total)
         {

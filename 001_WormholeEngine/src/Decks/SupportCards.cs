@@ -1,0 +1,10 @@
+namespace Wormhole.Engine.Decks
+{
+    public class SupportCards : SkillCards
+    {
+        public SupportCards(Player.Player player)
+            : base(player)
+        {
+        }
+    }
+}

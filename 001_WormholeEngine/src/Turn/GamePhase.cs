@@ -1,0 +1,7 @@
+namespace Wormhole.Engine.Turn
+{
+    public class GamePhase
+    {
+        public Phase PhaseType { get; set; }
+    }
+}
