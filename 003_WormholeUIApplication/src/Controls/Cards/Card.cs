@@ -56,7 +56,7 @@ namespace Wormhole.UI.Application.Controls.Cards
         {
             // SelectCard runs before the DoubleClick handlers, so those handlers see the engine
             // card's state after the call.
-            if (EngineCard.InputStatus == InputStatus.SELECTED)
+            if (EngineCard.InputStatus == InputStatus.AllowSelect)
             {
                 EngineCard.SelectCard();
             }
@@ -98,7 +98,7 @@ namespace Wormhole.UI.Application.Controls.Cards
         /// <summary>
         /// The card status control.
         /// </summary>
-        protected CardStatus status;
+        protected Status.CardStatus status;
         #endregion
 
         #region Business Object Properties
@@ -206,7 +206,7 @@ namespace Wormhole.UI.Application.Controls.Cards
         {
             if (EngineCard is SkillsCard)
             {
-                status = new CardStatus((SkillsCard) EngineCard);
+                status = new Status.CardStatus((SkillsCard) EngineCard);
                 status.Margin = new Thickness(22);
                 contentGrid.Children.Add(status);
             }
@@ -385,18 +385,18 @@ namespace Wormhole.UI.Application.Controls.Cards
         /// </summary>
         public virtual void DisplayStatus()
         {
-            // The glow shows only for an AVAILABLE card that CanPlay (green) or a SELECTED card
+            // The glow shows only for an AllowPlay card that CanPlay (green) or an AllowSelect card
             // (yellow). Every other status leaves it hidden.
             glowEffect.Opacity = 0;
 
-            if (EngineCard.InputStatus == InputStatus.SELECTED)
+            if (EngineCard.InputStatus == InputStatus.AllowSelect)
                 glowEffect.GlowColor = Colors.Yellow;
             else
                 glowEffect.GlowColor = Colors.LawnGreen;
 
-            if (EngineCard.InputStatus == InputStatus.AVAILABLE && EngineCard.CanPlay())
+            if (EngineCard.InputStatus == InputStatus.AllowPlay && EngineCard.CanPlay())
                 glowEffect.Opacity = 1;
-            else if (EngineCard.InputStatus == InputStatus.SELECTED)
+            else if (EngineCard.InputStatus == InputStatus.AllowSelect)
                 glowEffect.Opacity = 1;
         }
 

@@ -30,16 +30,16 @@ namespace Wormhole.UI.Application.Controls.Cards
         }
         public void PlayCard()
         {
-            // No check here; HandCards.PlayCard checks for Highlighted first.
+            // No check here; HandCards.PlayCard checks for AllowPlay first.
             EngineCard.Play();
         }
         public override void DisplayStatus()
         {
             base.DisplayStatus();
             //Hand Cards can be in normal, unplayable or highlighted state
-            if (EngineCard.InputStatus == InputStatus.Highlighted)
+            if (EngineCard.InputStatus == InputStatus.AllowPlay)
             {
-                // Glow is changed only in the Highlighted state; a highlighted card that cannot be
+                // Glow is changed only in the AllowPlay state; such a card that cannot be
                 // played has no glow.
                 if (EngineCard.CanPlay() == true)
                     glowEffect.Opacity = 1;

@@ -66,12 +66,12 @@ namespace Wormhole.UI.Application.Controls.Cards
         /// </summary>
         public override void DisplayStatus()
         {
-            // The base result stands, except for Character cards in GUEST_SELECT, where the glow
+            // The base result stands, except for Character cards in AllowAssign, where the glow
             // follows CanAssign.
             base.DisplayStatus();
 
             Character server = EngineCard as Character;
-            if (EngineCard.InputStatus == InputStatus.GUEST_SELECT)
+            if (EngineCard.InputStatus == InputStatus.AllowAssign)
             {
                 if (server != null)
                 {

@@ -41,8 +41,8 @@ namespace Wormhole.UI.Application.Controls.Cards
             // null for engine cards that are not Character, which leaves the glow untouched.
             Character skillsCard = EngineCard as Character;
 
-            // Glow is changed only in the Playing state.
-            if (this.EngineCard.InputStatus == InputStatus.Playing)
+            // Glow is changed only in the AllowAssign state.
+            if (this.EngineCard.InputStatus == InputStatus.AllowAssign)
             {
                 if (skillsCard != null)
                 {

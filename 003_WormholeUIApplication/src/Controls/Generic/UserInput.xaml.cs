@@ -64,16 +64,16 @@ namespace Wormhole.UI.Application.Controls.Generic
             this.OnNo();
         }
 
-        private void AllCards_CardSelected(Card card)
+        private void AllCards_CardSelected(Wormhole.Engine.CardLibrary.BaseCardTypes.Card card)
         {
             // Card clicks are ignored unless the current request asks for a single card.
-            if (Request.ResponseType == ResponseType.SingleCard)
+            if (Request.ResponseType == ResponseType.SingleCardSelect)
                 this.OnSingleCardSelected(card);
         }
 
         protected void SetupInput()
         {
-            // Both button rows share grid row 2, so both are hidden first. A SingleCard request
+            // Both button rows share grid row 2, so both are hidden first. A SingleCardSelect request
             // leaves neither visible and is answered by clicking a card.
             gridPass.Visibility = Visibility.Hidden;
             gridYesNo.Visibility = Visibility.Hidden;
@@ -85,7 +85,7 @@ namespace Wormhole.UI.Application.Controls.Generic
                 btnYes.Content = "Yes";
                 btnNo.Content = "No";
             }
-            else if (Request.ResponseType == ResponseType.PassOnly)
+            else if (Request.ResponseType == ResponseType.Pass)
             {
                 gridPass.Visibility = Visibility.Visible;
                 gridYesNo.Visibility = Visibility.Hidden;
@@ -117,10 +117,10 @@ namespace Wormhole.UI.Application.Controls.Generic
             var resp = new Response();
             this.Request.Callback(resp);
         }
-        protected void OnSingleCardSelected(Card card)
+        protected void OnSingleCardSelected(Wormhole.Engine.CardLibrary.BaseCardTypes.Card card)
         {
             var resp = new Response();
-            resp.ResponseType = ResponseType.SingleCard;
+            resp.ResponseType = ResponseType.SingleCardSelect;
             resp.SelectedCards = new Deck();
             resp.SelectedCards.Add(card);
             this.Request.Callback(resp);

@@ -39,7 +39,7 @@ namespace Wormhole.UI.Application.Controls.Layout
 
         protected override void OnCardDoubleClick(Wormhole.UI.Application.Controls.Cards.Card card)
         {
-            // Play needs both CanPlay here and the Highlighted state checked in PlayCard.
+            // Play needs both CanPlay here and the AllowPlay state checked in PlayCard.
             if(card.EngineCard.CanPlay())
                 this.PlayCard((HandCard)card);
         }
@@ -75,7 +75,7 @@ namespace Wormhole.UI.Application.Controls.Layout
 
         protected void PlayCard(HandCard card)
         {
-            if (card.EngineCard.InputStatus == InputStatus.Highlighted)
+            if (card.EngineCard.InputStatus == InputStatus.AllowPlay)
                 card.PlayCard();
         }
 

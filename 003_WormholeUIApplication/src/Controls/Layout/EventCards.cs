@@ -22,9 +22,9 @@ namespace Wormhole.UI.Application.Controls.Layout
         {
             // This is the only route by which cards are added, so nothing shows until the player's
             // hand reports a played event.
-            Player.CardsInHand.EventPlayed += new HandCards.CardPlayedDelegate(CardsInHand_EventPlayed);
+            Player.CardsInHand.EventPlayed += new Wormhole.Engine.Decks.HandCards.CardPlayedDelegate(CardsInHand_EventPlayed);
         }
-        protected override Controls.Cards.Card CreateCard(Card card)
+        protected override Controls.Cards.Card CreateCard(Wormhole.Engine.CardLibrary.BaseCardTypes.Card card)
         {
             EventCard eventCard = new EventCard(card);
             // The card's remove request is routed back here so the engine card, not the control,
@@ -53,7 +53,7 @@ namespace Wormhole.UI.Application.Controls.Layout
         /// Player event played from their deck event played event
         /// </summary>
         /// <param name="card"></param>
-        private void CardsInHand_EventPlayed(Card card)
+        private void CardsInHand_EventPlayed(Wormhole.Engine.CardLibrary.BaseCardTypes.Card card)
         {
             this.OnEventPlayed(card);
         }
@@ -65,7 +65,7 @@ namespace Wormhole.UI.Application.Controls.Layout
         /// <summary>
         /// Calls base class method to add card
         /// </summary>
-        protected void OnEventPlayed(Card card)
+        protected void OnEventPlayed(Wormhole.Engine.CardLibrary.BaseCardTypes.Card card)
         {
             AddCard(card);
         }

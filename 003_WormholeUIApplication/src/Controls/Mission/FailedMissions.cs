@@ -32,7 +32,7 @@ namespace Wormhole.UI.Application.Controls.Mission
             Player.Game.Mission.MissionFailed += new Engine.Mission.Mission.MissionFailedDelegate(Mission_MissionFailed);
             Player.Game.Mission.FailedMissions.CardRemoved += new Deck.CardRemovedDelegate(FailedMissions_CardRemoved);
         }
-        protected override Controls.Cards.Card CreateCard(Card card)
+        protected override Controls.Cards.Card CreateCard(Wormhole.Engine.CardLibrary.BaseCardTypes.Card card)
         {
             return new FailedMission(card);
         }
@@ -89,7 +89,7 @@ namespace Wormhole.UI.Application.Controls.Mission
             // find it by the same engine card.
             AddCard(mission);
         }
-        private void FailedMissions_CardRemoved(Card card)
+        private void FailedMissions_CardRemoved(Wormhole.Engine.CardLibrary.BaseCardTypes.Card card)
         {
             RemoveCard(card);
         }

@@ -71,14 +71,14 @@ namespace Wormhole.UI.Application.Controls.Status
             {
                 switch (EngineCard.Status)
                 {
-                    case Wormhole.Engine.CardLibrary.CardStatus.APlayerWithCard:
+                    case Wormhole.Engine.CardLibrary.CardStatus.Assigned:
                         statusImage.Source = handSource;
                             break;
-                    case Wormhole.Engine.CardLibrary.CardStatus.FembotArmy:
+                    case Wormhole.Engine.CardLibrary.CardStatus.Stopped:
                             statusImage.Source = fistSource;
                             break;
-                    // Locked and any unlisted status clear the picture.
-                    case Wormhole.Engine.CardLibrary.CardStatus.Locked:
+                    // Blocked and any unlisted status clear the picture.
+                    case Wormhole.Engine.CardLibrary.CardStatus.Blocked:
                         default:
                             statusImage.Source = null;
                             break;
