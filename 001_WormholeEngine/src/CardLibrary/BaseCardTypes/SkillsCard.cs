@@ -1,3 +1,4 @@
+using System.Linq;
 using Wormhole.Engine.CardLibrary.CardProperties;
 using Wormhole.Engine.CardLibrary.CardTypes;
 using Wormhole.Engine.Decks;
@@ -48,23 +49,15 @@ namespace Wormhole.Engine.CardLibrary.BaseCardTypes
         public void Assign()
         {
             Status = CardStatus.Assigned;
-            foreach (Deck deck in Decks.ToArray())
-            {
-                SkillCards skillCards = deck as SkillCards;
-                if (skillCards != null)
-                    skillCards.OnCardAssigned(this);
-            }
+            foreach (SkillCards skillCards in Decks.OfType<SkillCards>().ToArray())
+                skillCards.OnCardAssigned(this);
         }
 
         public void Unassign()
         {
             Status = CardStatus.Unassigned;
-            foreach (Deck deck in Decks.ToArray())
-            {
-                SkillCards skillCards = deck as SkillCards;
-                if (skillCards != null)
-                    skillCards.OnCardUnassigned(this);
-            }
+            foreach (SkillCards skillCards in Decks.OfType<SkillCards>().ToArray())
+                skillCards.OnCardUnassigned(this);
         }
     }
 }
