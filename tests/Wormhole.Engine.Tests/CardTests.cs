@@ -150,6 +150,9 @@ namespace Wormhole.Engine.Tests
             Assert.Null(ev.Subtitle);
             Assert.Equal(1, ev.Cost);
 
+            Assert.Equal(new[] { Trait.F_Male, Trait.Rebel, Trait.Jaffa }, cards.OfType<SG1C105>().Single().Traits);
+            Assert.Equal(new[] { Trait.Device, Trait.Tauri }, cards.OfType<SG1C142>().Single().Traits);
+
             Assert.True(cards.OfType<SG1C216>().Single().IsVillainCard);
             Assert.Equal(Trait.Mission, cards.OfType<SG1S160>().Single().Traits.Single());
         }

@@ -61,7 +61,7 @@ namespace Wormhole.Engine.CardLibrary.SG1.Cards.Hero.Character
                     _traits = new Traits();
                     _traits.Add(Trait.F_Male);
                     _traits.Add(Trait.Rebel);
-                    _traits.Add(Trait.Planet);
+                    _traits.Add(Trait.Jaffa);
                 }
 
                 return _traits;

@@ -65,8 +65,8 @@ namespace Wormhole.Engine.CardLibrary.SG1.Cards.Hero.Gear
                 if (_traits == null)
                 {
                     _traits = new Traits();
-                    _traits.Add(Trait.Tagrean);
-                    _traits.Add(Trait.Planet);
+                    _traits.Add(Trait.Device);
+                    _traits.Add(Trait.Tauri);
                 }
 
                 return _traits;
