@@ -17,6 +17,7 @@ namespace Wormhole.UI.Application.Controls
         private Boolean isDoubleClick = false;
         private System.Windows.Forms.Timer doubleClickTimer = new System.Windows.Forms.Timer();
         private Int32 timeBetweenClicks = 0;
+        private Int32 firstClickTime;
         private BitmapImage _smallCardImage;
 
         public BitmapImage SmallCardImage
@@ -54,11 +55,12 @@ namespace Wormhole.UI.Application.Controls
                 if (isFirstClick)
                 {
                     isFirstClick = false;
+                    firstClickTime = Environment.TickCount;
                     doubleClickTimer.Start();
                 }
                 else
                 {
-                    // The comparison uses the 400 per tick count, not real elapsed time.
+                    // The comparison uses the time measured at the last tick.
                     if (timeBetweenClicks < System.Windows.Forms.SystemInformation.DoubleClickTime)
                         isDoubleClick = true;
                 }
@@ -68,9 +70,9 @@ namespace Wormhole.UI.Application.Controls
 
         private void doubleClickTimer_Tick(object sender, EventArgs e)
         {
-            // With a DoubleClickTime of 500, the ticks give 400 and then 800, and only the second
-            // tick decides the click.
-            timeBetweenClicks += 400;
+            // Measured from the first press, so the window follows DoubleClickTime whatever the
+            // timer's interval.
+            timeBetweenClicks = Environment.TickCount - firstClickTime;
             // Strictly greater, so a count equal to DoubleClickTime waits one more tick.
             if (timeBetweenClicks > System.Windows.Forms.SystemInformation.DoubleClickTime)
             {

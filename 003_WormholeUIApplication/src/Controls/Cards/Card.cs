@@ -130,6 +130,7 @@ namespace Wormhole.UI.Application.Controls.Cards
 
         private System.Windows.Forms.Timer doubleClickTimer = new System.Windows.Forms.Timer();
         private int timeBetweenClicks = 0;
+        private int firstClickTime;
 
         #endregion
 
@@ -143,9 +144,8 @@ namespace Wormhole.UI.Application.Controls.Cards
             CreateChildControls();
             SetSize();
 
-            // The timer fires as often as it can, and each tick adds a fixed 25 to
-            // timeBetweenClicks. The wait before a click is reported is therefore counted in ticks
-            // rather than measured.
+            // The timer fires as often as it can, and each tick sets timeBetweenClicks to the
+            // milliseconds measured since the first press.
             doubleClickTimer.Interval = 1;
             doubleClickTimer.Tick += new EventHandler(doubleClickTimer_Tick);
         }
@@ -258,7 +258,7 @@ namespace Wormhole.UI.Application.Controls.Cards
 
             CroppedBitmap cropImage = new CroppedBitmap(imageSource, new Int32Rect(0, 0, 218, 200));
 
-            drawingContext.DrawImage(cropImage, new Rect(0, 0, cropImage.Width, cropImage.Height));
+            drawingContext.DrawImage(cropImage, new Rect(0, 0, cropImage.PixelWidth, cropImage.PixelHeight));
 
             // cost sphere
             drawingContext.DrawImage(littleSphere, new Rect(0, 0, 32, 43));
@@ -339,6 +339,7 @@ namespace Wormhole.UI.Application.Controls.Cards
                 if (isFirstClick)
                 {
                     isFirstClick = false;
+                    firstClickTime = Environment.TickCount;
                     doubleClickTimer.Start();
                 }
                 else
@@ -360,9 +361,8 @@ namespace Wormhole.UI.Application.Controls.Cards
         private void doubleClickTimer_Tick(object sender, EventArgs e)
         {
             // The decision waits until the double-click window has passed, so Click never fires
-            // for a press that becomes a double click. Example: a DoubleClickTime of 500 is
-            // exceeded on the 21st tick (21 × 25 = 525).
-            timeBetweenClicks += 25;
+            // for a press that becomes a double click.
+            timeBetweenClicks = Environment.TickCount - firstClickTime;
 
             if (timeBetweenClicks > System.Windows.Forms.SystemInformation.DoubleClickTime)
             {
@@ -415,7 +415,7 @@ namespace Wormhole.UI.Application.Controls.Cards
                         Brush brush)
         {
 
-            Typeface Altafont = new Typeface("Veranda");
+            Typeface Altafont = new Typeface("Verdana");
             Typeface typeface = new Typeface(Altafont.FontFamily, 
                             FontStyles.Normal, 
                             FontWeights.Bold, 
@@ -446,7 +446,7 @@ namespace Wormhole.UI.Application.Controls.Cards
                         Brush brush)
         {
 
-            Typeface Altafont = new Typeface("Veranda");
+            Typeface Altafont = new Typeface("Verdana");
             Typeface typeface = new Typeface(Altafont.FontFamily,
                             FontStyles.Normal,
                             FontWeights.Bold,

@@ -49,11 +49,11 @@ namespace Wormhole.UI.Application.Controls.Cards
             DrawingVisual drawingVisual = new DrawingVisual();
             DrawingContext drawingContext = drawingVisual.RenderOpen();
 
-            // The drawing uses imageSource's size in device-independent units, while the bitmap
-            // below uses its pixel size at 96 DPI. The two match only for a 96 DPI source.
-            drawingContext.DrawImage(imageSource, new Rect(0, 0, imageSource.Width, imageSource.Height));
+            // The drawing uses imageSource's pixel size, as the bitmap below does at 96 DPI, so any
+            // source DPI fills it.
+            drawingContext.DrawImage(imageSource, new Rect(0, 0, imageSource.PixelWidth, imageSource.PixelHeight));
 
-            Typeface baseTypeface = new Typeface("Veranda");
+            Typeface baseTypeface = new Typeface("Verdana");
             Typeface tf = new Typeface(baseTypeface.FontFamily, FontStyles.Normal, FontWeights.Bold, FontStretches.Normal);
 
             Brush redBrush = new SolidColorBrush(Colors.Red);

@@ -19,9 +19,14 @@ namespace Wormhole.UI.Application.Controls.Generic
             set
             {
                 // Handlers are attached only when the player reference changes, so assigning the
-                // same player twice does not subscribe twice.
+                // same player twice does not subscribe twice. The previous player's are detached.
                 if (_player != value)
                 {
+                    if (_player != null)
+                    {
+                        _player.UserInput.GetInput -= UserInput_GetInput;
+                        _player.AllCards.CardSelected -= AllCards_CardSelected;
+                    }
                     this._player = value;
                     SetEngineEvents();
                 }
@@ -67,7 +72,7 @@ namespace Wormhole.UI.Application.Controls.Generic
         private void AllCards_CardSelected(Wormhole.Engine.CardLibrary.BaseCardTypes.Card card)
         {
             // Card clicks are ignored unless the current request asks for a single card.
-            if (Request.ResponseType == ResponseType.SingleCardSelect)
+            if (Request != null && Request.ResponseType == ResponseType.SingleCardSelect)
                 this.OnSingleCardSelected(card);
         }
 

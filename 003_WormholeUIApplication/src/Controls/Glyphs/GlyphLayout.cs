@@ -52,6 +52,15 @@ namespace Wormhole.UI.Application.Controls.Glyphs
             {
                 if (_teamCard != value)
                 {
+                    // Stops following the previous card and drops its glyphs.
+                    if (_teamCard != null)
+                    {
+                        _teamCard.EarnedGlyphs.ItemAdded -= new EarnedGlyphs.ItemAddedDelegate(EarnedGlyphs_ItemAdded);
+                        _teamCard.EarnedGlyphs.ItemRemoved -= new EarnedGlyphs.ItemRemovedDelegate(EarnedGlyphs_ItemRemoved);
+                        foreach (Glyph glyph in glyphs)
+                            this.Children.Remove(glyph);
+                        glyphs.Clear();
+                    }
                     _teamCard = value;
                     // Subscribes to the new card's glyph events. The value must not be null,
                     // because SetEngineEvents dereferences it.
@@ -80,8 +89,7 @@ namespace Wormhole.UI.Application.Controls.Glyphs
         {
             // Create glyph
             Glyph glyph = new Glyph(engineGlyph);
-            // Positions below step by this Height of 14. The overlap calculation sums ActualHeight
-            // instead, which stays zero until the glyph has been laid out once.
+            // Positions below step by this Height of 14, and the overlap calculation sums it too.
             glyph.Width = 27;
             glyph.Height = 14;
 
@@ -178,7 +186,7 @@ namespace Wormhole.UI.Application.Controls.Glyphs
             double height = 0;
             foreach (Glyph glyph in glyphs)
             {
-                height += glyph.ActualHeight;
+                height += glyph.Height;
             }
 
             return height;

@@ -37,10 +37,11 @@ namespace Wormhole.UI.Application.Controls.Mission
             System.Windows.Media.DrawingVisual drawingVisual = new System.Windows.Media.DrawingVisual();
             System.Windows.Media.DrawingContext drawingContext = drawingVisual.RenderOpen();
 
-            // The image goes first so the text is painted on top of it.
-            drawingContext.DrawImage(imageSource, new System.Windows.Rect(0, 0, imageSource.Width, imageSource.Height));
+            // The image goes first so the text is painted on top of it. It is drawn at its pixel
+            // size, which is the size of the 96 DPI bitmap below.
+            drawingContext.DrawImage(imageSource, new System.Windows.Rect(0, 0, imageSource.PixelWidth, imageSource.PixelHeight));
 
-            System.Windows.Media.Typeface origTypeface = new System.Windows.Media.Typeface("Veranda");
+            System.Windows.Media.Typeface origTypeface = new System.Windows.Media.Typeface("Verdana");
             System.Windows.Media.Typeface face = new System.Windows.Media.Typeface(
                 origTypeface.FontFamily,
                 System.Windows.FontStyles.Normal,

@@ -14,9 +14,11 @@ namespace Wormhole.UI.Application.Controls.Power
             set
             {
                 // Guard against assigning the same game again, which would add a second
-                // TotalChanged handler.
+                // TotalChanged handler. The previous game's handler is removed.
                 if (_game != value)
                 {
+                    if (_game != null)
+                        _game.Mission.TotalChanged -= new Wormhole.Engine.Mission.Mission.TotalChangedDelegate(Mission_TotalChanged);
                     _game = value;
                     SetEngineEvents();
                 }
